@@ -147,9 +147,10 @@ namespace MiniCapture.Tests
         [Fact]
         public void ResetRectangleTakesTheMainClientArea()
         {
+            form.Location = new Point(100, 120);
             ETC.CaptureRectangle = new Rectangle(10, 20, 30, 40);
             Call("mainMenuItemResetRectangle_Click", EventArgs.Empty);
-            Assert.Equal(form.ClientRectangle, ETC.CaptureRectangle);
+            Assert.Equal(form.RectangleToScreen(form.ClientRectangle), ETC.CaptureRectangle);
         }
 
         [Fact]

@@ -250,7 +250,7 @@ namespace MiniCapture
 
         private void mainMenuItemResetRectangle_Click(object sender, EventArgs e)
         {
-            ETC.CaptureRectangle = this.ClientRectangle;
+            ETC.CaptureRectangle = this.RectangleToScreen(this.ClientRectangle);
             ETC.CaptureFormLocation = this.PointToScreen(this.ClientRectangle.Location);
         }
 

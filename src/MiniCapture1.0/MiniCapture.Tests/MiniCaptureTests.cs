@@ -44,9 +44,9 @@ namespace MiniCapture.Tests
             typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, e });
         }
 
-        private void Key(string handler, int keyCode)
+        private void Key(string handler, Keys key)
         {
-            Call(handler, new KeybordCapture.KeybordCaptureEventArgs(keyCode, 55));
+            Call(handler, new KeybordCapture.KeybordCaptureEventArgs((int)key, 55));
         }
 
         /// <summary>
@@ -80,14 +80,14 @@ namespace MiniCapture.Tests
         [Fact]
         public void PressedKeyIsShown()
         {
-            Key("KeybordCapture_KeyDown", 65);
+            Key("KeybordCapture_KeyDown", Keys.A);
             Assert.Equal("A(65) 55", Field<ToolStripStatusLabel>(form, "statusLabelInputKey").Text);
         }
 
         [Fact]
         public void PrintScreenShowsTheWholeScreen()
         {
-            Key("KeybordCapture_KeyDown", 44);
+            Key("KeybordCapture_KeyDown", Keys.PrintScreen);
             Assert.Equal(Screen.PrimaryScreen.Bounds.Size, Shot());
             Assert.True(Field<ToolStripMenuItem>(form, "mainMenuItemSave").Enabled);
             Assert.Empty(Directory.GetFiles(folder));
@@ -97,11 +97,11 @@ namespace MiniCapture.Tests
         public void ControlPrintScreenShowsTheRectangleUntilControlIsReleased()
         {
             ETC.CaptureRectangle = new Rectangle(10, 20, 30, 40);
-            Key("KeybordCapture_KeyDown", 162);
-            Key("KeybordCapture_KeyDown", 44);
+            Key("KeybordCapture_KeyDown", Keys.LControlKey);
+            Key("KeybordCapture_KeyDown", Keys.PrintScreen);
             Assert.Equal(new Size(30, 40), Shot());
-            Key("KeybordCapture_KeyUp", 162);
-            Key("KeybordCapture_KeyDown", 44);
+            Key("KeybordCapture_KeyUp", Keys.LControlKey);
+            Key("KeybordCapture_KeyDown", Keys.PrintScreen);
             Assert.Equal(Screen.PrimaryScreen.Bounds.Size, Shot());
         }
 
@@ -113,8 +113,8 @@ namespace MiniCapture.Tests
         {
             OptionManager.ScreenshotAutosave = "yes";
             OptionManager.ScreenshotFiletype = filetype;
-            Key("KeybordCapture_KeyDown", 44);
-            Key("KeybordCapture_KeyDown", 44);
+            Key("KeybordCapture_KeyDown", Keys.PrintScreen);
+            Key("KeybordCapture_KeyDown", Keys.PrintScreen);
             Assert.Equal(magic, File.ReadAllBytes(folder + "shot." + filetype).Take(2));
             Assert.True(File.Exists(folder + "shot_1." + filetype));
         }
@@ -122,7 +122,7 @@ namespace MiniCapture.Tests
         [Fact]
         public void SaveWritesTheFormatOfTheChosenFilter()
         {
-            Key("KeybordCapture_KeyDown", 44);
+            Key("KeybordCapture_KeyDown", Keys.PrintScreen);
             SaveFileDialog saveDialog = Field<SaveFileDialog>(form, "saveDialog");
             saveDialog.FileName = folder + "saved.bmp";
             saveDialog.FilterIndex = 2;
@@ -184,7 +184,7 @@ namespace MiniCapture.Tests
             Clipboard.SetText("前のテキスト");
             Call("mainMenuItemCopy_Click", EventArgs.Empty);
             Assert.Equal("前のテキスト", Clipboard.GetText());
-            Key("KeybordCapture_KeyDown", 44);
+            Key("KeybordCapture_KeyDown", Keys.PrintScreen);
             Call("mainMenuItemCopy_Click", EventArgs.Empty);
             Assert.True(Clipboard.ContainsImage());
         }

@@ -76,7 +76,7 @@ namespace MiniCapture
         #region KeyboardMouseCapture
         private void KeybordCapture_KeyUp(object sender, KeybordCapture.KeybordCaptureEventArgs e)
         {
-            if (e.KeyCode == 162)
+            if (e.KeyCode == (int)Keys.LControlKey)
             {
                 controlkey = false;
             }
@@ -85,14 +85,14 @@ namespace MiniCapture
         private void KeybordCapture_KeyDown(object sender, KeybordCapture.KeybordCaptureEventArgs e)
         {
             statusLabelInputKey.Text = ((Keys)e.KeyCode).ToString() + "(" + e.KeyCode.ToString() + ") " + e.ScanCode.ToString();
-            if (e.KeyCode == 162)
+            if (e.KeyCode == (int)Keys.LControlKey)
             {
                 controlkey = true;
             }
 
             bool Cancel = false;
             // プリントスクリーンキーを押すと画像で保存
-            if (e.KeyCode == 44)
+            if (e.KeyCode == (int)Keys.PrintScreen)
             {
                 // スクリーンショットを撮る
                 if (!controlkey) {

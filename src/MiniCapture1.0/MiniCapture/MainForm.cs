@@ -66,8 +66,6 @@ namespace MiniCapture
             rect.Location = ETC.CaptureFormLocation;
             ETC.CaptureRectangle = rect;
             
-            ETC.CaptureFormLocation =  this.PointToScreen(this.ClientRectangle.Location);
-            
             this.captureRectangleForm.ClientSize = new Size(ETC.CaptureRectangle.Width, ETC.CaptureRectangle.Height);
 
             OptionManager.LoadOption();
@@ -90,7 +88,6 @@ namespace MiniCapture
                 controlkey = true;
             }
 
-            bool Cancel = false;
             // プリントスクリーンキーを押すと画像で保存
             if (e.KeyCode == (int)Keys.PrintScreen)
             {
@@ -102,7 +99,7 @@ namespace MiniCapture
                 }
 
                 screenshotPicture.Size = bmp.Size;
-                screenshotPicture.Image = bmp as Image;
+                screenshotPicture.Image = bmp;
                 mainMenuItemSave.Enabled = true;
                 // プリントスクリーンが押されて自動保存する設定の場合
                 if (OptionManager.ScreenshotAutosave == "yes")

@@ -58,8 +58,8 @@ namespace MiniCapture
             KeybordCapture.KeyUp += new EventHandler<KeybordCapture.KeybordCaptureEventArgs>(KeybordCapture_KeyUp);
 
             // 初期化
-            string helpPath = Path.GetDirectoryName(Application.ExecutablePath);
-            OptionManager.Initialize(helpPath + "\\config.xml");
+            string exeFolder = Path.GetDirectoryName(Application.ExecutablePath);
+            OptionManager.Initialize(exeFolder + "\\config.xml");
 
             ETC.CaptureFormLocation = this.PointToScreen(this.ClientRectangle.Location);
             Rectangle rect = this.ClientRectangle;
@@ -104,11 +104,11 @@ namespace MiniCapture
                 // プリントスクリーンが押されて自動保存する設定の場合
                 if (OptionManager.ScreenshotAutosave == "yes")
                 {
-                    string helpFileName = ETC.ConvertFileName(OptionManager.ScreenshotFilename);
-                    string fileName = OptionManager.ScreenshotFoldername + helpFileName + "." + OptionManager.ScreenshotFiletype;
+                    string baseFileName = ETC.ConvertFileName(OptionManager.ScreenshotFilename);
+                    string fileName = OptionManager.ScreenshotFoldername + baseFileName + "." + OptionManager.ScreenshotFiletype;
                     for (int i = 1; File.Exists(fileName); i++)
                     {
-                        fileName = OptionManager.ScreenshotFoldername + helpFileName + "_" + i + "." + OptionManager.ScreenshotFiletype;
+                        fileName = OptionManager.ScreenshotFoldername + baseFileName + "_" + i + "." + OptionManager.ScreenshotFiletype;
                     }
 
                     switch (OptionManager.ScreenshotFiletype)

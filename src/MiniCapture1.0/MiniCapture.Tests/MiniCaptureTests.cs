@@ -13,7 +13,7 @@ using Xunit;
 namespace MiniCapture.Tests
 {
     /// <summary>
-    /// ../shared/JOBS.md の仕事ごとのテストと、それを支える規則のテスト
+    /// ミニキャプチャーの機能ごとのテストと、それを支える規則のテスト
     /// </summary>
     public class MiniCaptureTests : IDisposable
     {
